@@ -9,6 +9,11 @@ using System.Xml.Linq;
 
 internal sealed class ElementNode : NodeBase, IXmlNode, INode
 {
+    public ElementNode( XElement element )
+        : base( element )
+    {
+    }
+
     private XElement element()
     {
         return (XElement)GetXObject();

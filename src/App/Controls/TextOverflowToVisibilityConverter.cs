@@ -51,5 +51,20 @@ namespace App.Controls
 
             return o;
         }
+
+        /// <summary>
+        /// Converts a value back.
+        /// </summary>
+        /// <param name="value">The element parameter is typically bound to some property in the source.</param>
+        /// <param name="targetType">The binding expression type.</param>
+        /// <param name="parameter">Optional.</param>
+        /// <param name="culture">The culture information.</param>
+        /// <returns>The converted value.</returns>
+        /// <exception cref="InvalidOperationException"></exception>
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // Always throws: the conversion runs in one direction only.
+            throw new InvalidOperationException(Names.aae(1434073833));
+        }
     }
 }
