@@ -19,9 +19,9 @@ internal sealed class ElementNode : NodeBase, IXmlNode, INode
         return (XElement)GetXObject();
     }
 
-    public void AddChild( INode element )
+    public void AddChild( INode child )
     {
-        var elementModel = (ElementWrapper)element;
+        var elementModel = (ElementWrapper)child;
         // The wrapped object is appended to the underlying element, and list is reset so Children
         // picks up the change.
         this.element().Add( elementModel.GetXObject() );
@@ -60,40 +60,38 @@ internal sealed class ElementNode : NodeBase, IXmlNode, INode
             return this.list;
         }
     }
-    private bool isNewDefaultNamespace( string a )
+    private bool isNewDefaultNamespace( string ns )
     {
-        XAttribute definedNamespaceAttribute = default;
         // Example: namespace A under a parent in B, with no prefix for A and no unqualified
         // attribute of that name holding A, returns true. An empty namespace, or one equal to the
         // parent's, returns false.
-        if ( !StringUtil.IsEmpty( a )
-            && a != this.Parent?.Namespace )
+        if ( !StringUtil.IsEmpty( ns )
+            && ns != this.Parent?.Namespace )
         {
-            if ( StringUtil.IsEmpty( this.GetPrefixOfNamespace( a ) ) )
+            if ( StringUtil.IsEmpty( this.GetPrefixOfNamespace( ns ) ) )
             {
-                var definedParentNamespace = false;
+                var alreadyDeclared = false;
                 if ( this.element().HasAttributes )
-                    foreach ( var x in this.element().Attributes() )
+                    foreach ( var attribute in this.element().Attributes() )
                     {
-                        if ( x.Name.LocalName != Names.GetText( 1434104025 ) )
+                        if ( attribute.Name.LocalName != Names.GetText( 1434104025 ) )
                             continue;
 
-                        definedNamespaceAttribute = x;
-                        if ( StringUtil.IsEmpty( definedNamespaceAttribute.Name.NamespaceName )
-                            && definedNamespaceAttribute.Value == a )
-                            definedParentNamespace = true;
+                        if ( StringUtil.IsEmpty( attribute.Name.NamespaceName )
+                            && attribute.Value == ns )
+                            alreadyDeclared = true;
                     }
 
-                if ( !definedParentNamespace )
+                if ( !alreadyDeclared )
                     return true;
             }
         }
         return false;
     }
 
-    public override INode AttachTo( INode child )
+    public override INode AttachTo( INode parent )
     {
-        var node = base.AttachTo( child );
+        var node = base.AttachTo( parent );
         this.list = null;
         return node;
     }
