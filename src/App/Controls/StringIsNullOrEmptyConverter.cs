@@ -27,9 +27,7 @@ namespace App.Controls
             // Null and an empty string both give true, while a lone space gives false, so
             // whitespace alone hides the hint; a non-string value throws InvalidCastException on
             // the cast.
-            object o = string.IsNullOrEmpty((string)value);
-
-            return o;
+            return string.IsNullOrEmpty((string)value);
         }
 
         /// <summary>

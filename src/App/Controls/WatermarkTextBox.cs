@@ -43,9 +43,7 @@ namespace App.Controls
             {
                 // Registered without metadata, so an unset CornerRadius reads as zero on every
                 // corner, which gives square corners.
-                CornerRadius value = (CornerRadius)GetValue(CornerRadiusProperty);
-
-                return value;
+                return (CornerRadius)GetValue(CornerRadiusProperty);
             }
             set
             {
@@ -62,9 +60,7 @@ namespace App.Controls
             {
                 // Null until set, in which case the hint block shows nothing even while the input
                 // is empty.
-                string value = (string)GetValue(WatermarkProperty);
-
-                return value;
+                return (string)GetValue(WatermarkProperty);
             }
             set
             {
@@ -82,9 +78,7 @@ namespace App.Controls
                 // Holds what the inner box last pushed; its binding updates on PropertyChanged, so
                 // this changes per keystroke rather than on focus loss, and it is null before any
                 // input or assignment.
-                string value = (string)GetValue(TextProperty);
-
-                return value;
+                return (string)GetValue(TextProperty);
             }
             set
             {
@@ -101,9 +95,7 @@ namespace App.Controls
             {
                 // Defaults to Left, the enum's zero value, and feeds both the hint and the input
                 // so the two stay aligned.
-                TextAlignment value = (TextAlignment)GetValue(TextAlignmentProperty);
-
-                return value;
+                return (TextAlignment)GetValue(TextAlignmentProperty);
             }
             set
             {
